@@ -24,18 +24,18 @@ public class PlayerTests
 	}
 
 	[Theory]
-	[InlineData(1, "0.4", "LevelSelect1")]
-	[InlineData(2, "0.4", "LevelSelect1")]
-	[InlineData(3, "0.9", "LevelSelect1")]
-	[InlineData(4, "0.05", "LevelSelect1")]
-	[InlineData(5, "0.05", "LevelSelect1")]
-	[InlineData(6, "0.9", "Level7")]
-	public void FinishingALevelSavesItAndLoadsTheNextSceneAfterTheWait(int level, string early, string next)
+	[InlineData(1, 0.5, "LevelSelect1")]
+	[InlineData(2, 0.5, "LevelSelect1")]
+	[InlineData(3, 1.0, "LevelSelect1")]
+	[InlineData(4, 0.1, "LevelSelect1")]
+	[InlineData(5, 0.1, "LevelSelect1")]
+	[InlineData(6, 1.0, "Level7")]
+	public void FinishingALevelSavesItAndLoadsTheNextSceneAfterTheWait(int level, double wait, string next)
 	{
 		Assert.Equal("Loaded level" + level + "\n", Play("load level" + level, "enter Box"));
-		Assert.Equal("SavedLevel = " + level + "\n", Play("enter Player", "wait " + early));
+		Assert.Equal("SavedLevel = " + level + "\n", Play("enter Player", "wait " + (wait - 0.05)));
 		Assert.Equal(level, PlayerPrefs.GetInt("SavedLevel" + level));
-		Assert.Equal("Loaded " + next + "\n", Play("wait 0.5"));
+		Assert.Equal("Loaded " + next + "\n", Play("wait 0.1"));
 	}
 
 	[Fact]
