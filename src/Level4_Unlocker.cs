@@ -5,11 +5,11 @@ public class Level4_Unlocker : UnityEngine.MonoBehaviour
 {
 	public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other)
 	{
-		if (((UnityEngine.Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
 			// The menu unlocks level 5 only when this key holds exactly 4.
 			UnityEngine.PlayerPrefs.SetInt("SavedLevel4", 4);
-			UnityEngine.Debug.Log((object)"SavedLevel = 4");
+			UnityEngine.Debug.Log("SavedLevel = 4");
 			// Unity runs this method as a coroutine, so the wait delays the scene load.
 			yield return new UnityEngine.WaitForSeconds(0.1f);
 			UnityEngine.Application.LoadLevel("LevelSelect1");
