@@ -156,33 +156,33 @@ public class MenuLevelLock : UnityEngine.MonoBehaviour
 		if (UnityEngine.Input.GetMouseButtonDown(0))
 		{
 			UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
-			UnityEngine.RaycastHit raycastHit = default(UnityEngine.RaycastHit);
+			UnityEngine.RaycastHit raycastHit;
 			// Only colliders within 20 units of the main camera register a click.
-			if (UnityEngine.Physics.Raycast(ray, out raycastHit, (float)20))
+			if (UnityEngine.Physics.Raycast(ray, out raycastHit, 20))
 			{
 				// These names must exactly match the collider object names and the scene names,
 				// including case.
-				if (((UnityEngine.Object)raycastHit.collider).name == "Level1Collider")
+				if (raycastHit.collider.name == "Level1Collider")
 				{
 					UnityEngine.Application.LoadLevel("level1");
 				}
-				if (((UnityEngine.Object)raycastHit.collider).name == "Level2Collider")
+				if (raycastHit.collider.name == "Level2Collider")
 				{
 					UnityEngine.Application.LoadLevel("level2");
 				}
-				if (((UnityEngine.Object)raycastHit.collider).name == "Level3Collider")
+				if (raycastHit.collider.name == "Level3Collider")
 				{
 					UnityEngine.Application.LoadLevel("level3");
 				}
-				if (((UnityEngine.Object)raycastHit.collider).name == "Level4Collider")
+				if (raycastHit.collider.name == "Level4Collider")
 				{
 					UnityEngine.Application.LoadLevel("level4");
 				}
-				if (((UnityEngine.Object)raycastHit.collider).name == "Level5Collider")
+				if (raycastHit.collider.name == "Level5Collider")
 				{
 					UnityEngine.Application.LoadLevel("level5");
 				}
-				if (((UnityEngine.Object)raycastHit.collider).name == "Level6Collider")
+				if (raycastHit.collider.name == "Level6Collider")
 				{
 					UnityEngine.Application.LoadLevel("level6");
 				}
